@@ -28,7 +28,7 @@ namespace Morsecode
                 // header-only sheet.
                 foreach (KeyValuePair<string, string> Pair in Table)
                 {
-                    ws.Cell("A" + i).Value = Pair.Key;
+                    ws.Cell("A" + i).SetValue(Pair.Key);
                     ws.Cell("B" + i).Value = Pair.Value;
                     i++;
                 }
