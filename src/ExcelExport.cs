@@ -14,7 +14,7 @@ namespace Morsecode
         {
             try
             {
-                var wb = new XLWorkbook();
+                using var wb = new XLWorkbook();
                 IXLWorksheet ws = wb.Worksheets.Add("Morse chart (ITU)");
 
                 // Row 1 holds the headers, so data starts at row 2.

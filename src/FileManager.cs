@@ -14,9 +14,8 @@ namespace Morsecode
             {
                 // Encoding.Default is the system code page, matching Export, so text round-trips
                 // only on machines sharing that page.
-                StreamReader sr = new StreamReader(path, Encoding.Default);
+                using StreamReader sr = new StreamReader(path, Encoding.Default);
                 data = sr.ReadToEnd();
-                sr.Close();
             }
             catch (IOException ex)
             {
@@ -31,9 +30,8 @@ namespace Morsecode
             try
             {
                 // false overwrites any existing file rather than appending.
-                StreamWriter sw = new StreamWriter(path, false, Encoding.Default);
+                using StreamWriter sw = new StreamWriter(path, false, Encoding.Default);
                 sw.Write(buffer);
-                sw.Close();
                
             }
             catch (IOException ex)
