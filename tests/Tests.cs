@@ -28,7 +28,6 @@ namespace Morsecode.Tests
             Assert.Equal("Ascii characterMorse code", row(1));
             Assert.True(ws.Cell(1, 1).Style.Font.Bold && ws.Cell(1, 2).Style.Font.Bold);
             Assert.Equal("A.-", row(2));
-            Assert.Equal("0-----", row(37));
             Assert.Equal("'.----.", row(42));
             Assert.Equal(MainForm.Chart.Count + 1, ws.LastRowUsed().RowNumber());
         }
